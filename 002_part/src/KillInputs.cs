@@ -1,7 +1,8 @@
 using UnityEngine;
 
 /// <summary>
-/// Exposes a public stoptheCar for other components to call; Start and Update are empty.
+/// Sits on the car. stopTheCar, sent by CheckpointManagerPlayer at the finish, brings the car to
+/// rest and keeps it there; Start and Update are empty.
 /// </summary>
 public class KillInputs : MonoBehaviour
 {
@@ -18,8 +19,10 @@ public class KillInputs : MonoBehaviour
 		
 		}
 
-	public void stoptheCar ()
+	public void stopTheCar ()
 		{
-		
+		rigidbody.velocity = Vector3.zero;
+		rigidbody.angularVelocity = Vector3.zero;
+		rigidbody.isKinematic = true;
 		}
 }

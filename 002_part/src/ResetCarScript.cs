@@ -1,7 +1,8 @@
 using UnityEngine;
 
 /// <summary>
-/// Start and Update are empty, so this component does nothing each frame.
+/// Sits on the car. resetTheCar, sent by UPSideDownCheck, sets the car upright where it stands with
+/// its heading kept, at rest. Start and Update are empty.
 /// </summary>
 public class ResetCarScript : MonoBehaviour
 {
@@ -16,5 +17,14 @@ public class ResetCarScript : MonoBehaviour
 		void Update ()
 		{
 	
+		}
+
+		void resetTheCar ()
+		{
+				Vector3 heading = transform.forward;
+				heading.y = 0;
+				transform.rotation = Quaternion.LookRotation (heading);
+				rigidbody.velocity = Vector3.zero;
+				rigidbody.angularVelocity = Vector3.zero;
 		}
 }
