@@ -47,8 +47,8 @@ public static class Shell
 		Scenes.Register ();
 		PlayerPrefs.Load (prefs);
 		Screen.SetResolution (width, height, false);
+		Engine.levelWasLoaded = level => Console.WriteLine ("level " + level + " (" + Engine.SceneName (level) + ") loaded");
 		Engine.Launch ();
-		Console.WriteLine ("level 0 (Boot) loaded");
 		Execute ("wait 0.1");
 	}
 
@@ -57,7 +57,6 @@ public static class Shell
 		string[] word = line.Split (' ', StringSplitOptions.RemoveEmptyEntries);
 		if (word.Length == 0 || word [0].StartsWith ("#"))
 			return;
-		int loads = Engine.loads;
 		try {
 			switch (word [0]) {
 			case "send":
@@ -77,6 +76,7 @@ public static class Shell
 				Type type = TypeOf (word [2]);
 				Engine.Build (() => Set ((Lookup (word [1]) ?? new GameObject (word [1])).AddComponent (type), word.Skip (3)));
 				Console.WriteLine (word [2] + " added to " + word [1]);
+				Engine.Frame (frameTime);
 				break;
 			case "set":
 				Set (Find (word [1]).GetComponent (TypeOf (word [2])), word.Skip (3));
@@ -100,8 +100,6 @@ public static class Shell
 		} catch (Exception e) when (e is IndexOutOfRangeException || e is FormatException || e is ArgumentException) {
 			Console.WriteLine ("cannot: " + e.Message);
 		}
-		if (Engine.loads != loads)
-			Console.WriteLine ("level " + Application.loadedLevel + " (" + Engine.SceneName (Application.loadedLevel) + ") loaded");
 	}
 
 	/// <summary>A tap, slider or popup choice, drag or trigger contact: the message goes to the
@@ -231,7 +229,7 @@ public static class Shell
 			return "\"" + value + "\"";
 		if (value is float)
 			return ((float)value).ToString ("0.###");
-		if (value is IEnumerable)
+		if (value is IEnumerable && !(value is UnityEngine.Object))
 			return "[" + string.Join (", ", ((IEnumerable)value).Cast<object> ().Select (Show)) + "]";
 		return value.ToString ();
 	}

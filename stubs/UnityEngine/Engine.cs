@@ -20,9 +20,11 @@ namespace UnityEngine
 		static int? levelToLoad;
 		static double fixedTime;
 
-		/// <summary>Scene loads so far, errors logged so far, and whether Application.Quit was called.</summary>
-		public static int loads, errors;
+		/// <summary>Errors logged so far, whether Application.Quit was called, and who hears of each
+		/// scene load.</summary>
+		public static int errors;
 		public static bool quit;
+		public static Action<int> levelWasLoaded;
 
 		class Routine
 		{
@@ -45,7 +47,7 @@ namespace UnityEngine
 			pending = null;
 			levelToLoad = null;
 			fixedTime = 0;
-			loads = errors = 0;
+			errors = 0;
 			quit = false;
 			Time.Reset ();
 		}
@@ -136,8 +138,9 @@ namespace UnityEngine
 			}
 			routines.RemoveAll (r => r.owner.destroyed);
 			Application.loadedLevel = index;
-			loads++;
 			Build (scenes [index].Value);
+			if (levelWasLoaded != null)
+				levelWasLoaded (index);
 			if (notify)
 				foreach (GameObject go in objects.ToArray ())
 					if (go.activeInHierarchy)
