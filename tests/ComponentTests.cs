@@ -102,6 +102,8 @@ public class ComponentTests
 		Assert.Contains ("click cancelled", s.Do ("send Dial OnDrag 10,0"));
 		Assert.Equal (350f, s.Obj ("Model").transform.localRotation.eulerAngles.y, 1);
 		Assert.Equal (0f, s.Obj ("Dial").transform.localRotation.eulerAngles.y, 1);
+		s.Do ("add Knob SpinWithMouse", "send Knob OnDrag 4,0");
+		Assert.Equal (358f, s.Obj ("Knob").transform.localRotation.eulerAngles.y, 1);
 	}
 
 	[Fact]

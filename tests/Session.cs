@@ -62,6 +62,15 @@ sealed class Session : IDisposable
 		return Do ("send Player_Truck OnTriggerEnter " + trigger);
 	}
 
+	/// <summary>Checkpoint 1, the seconds given, then checkpoints 2 and 3 (the finish).</summary>
+	public void Race (float seconds)
+	{
+		Car ("Checkpoint1");
+		Do ("wait " + seconds);
+		Car ("Checkpoint2");
+		Car ("Checkpoint3");
+	}
+
 	public void Dispose ()
 	{
 		Console.SetOut (console);

@@ -69,10 +69,7 @@ public class StageTests
 		PlayerPrefs.SetFloat ("level2BestTimeKey", storedBest);
 		s.Relaunch ();
 		s.Stage (1);
-		s.Car ("Checkpoint1");
-		s.Do ("wait 2");
-		s.Car ("Checkpoint2");
-		s.Car ("Checkpoint3");
+		s.Race (2);
 		return s;
 	}
 
@@ -96,10 +93,7 @@ public class StageTests
 	{
 		using Session s = new Session ();
 		s.Stage (20);
-		s.Car ("Checkpoint1");
-		s.Do ("wait 1");
-		s.Car ("Checkpoint2");
-		s.Car ("Checkpoint3");
+		s.Race (1);
 		Assert.InRange (PlayerPrefs.GetFloat ("level21BestTimeKey"), 1f, 1.1f);
 		Assert.Equal (0, PlayerPrefs.GetInt ("level21UnlockedKey"));
 		Assert.Equal (0, s.Data.level21Unlocked);
@@ -209,9 +203,7 @@ public class StageTests
 	{
 		using Session s = new Session ();
 		s.Stage (1);
-		s.Car ("Checkpoint1");
-		s.Car ("Checkpoint2");
-		s.Car ("Checkpoint3");
+		s.Race (0.1f);
 		Assert.Contains ("level 2 (Stage1) loaded", s.Do ("send GameUI ReloadLevel"));
 		Assert.Contains ("level3UnlockedKey\tint\t1", System.IO.File.ReadAllText (s.prefs));
 		Assert.Contains ("level 1 (MainMenu) loaded", s.Do ("send GameUI ReturnToLevelSelect", "wait 0.1"));

@@ -104,12 +104,10 @@ namespace UnityEngine
 
 	public class Material : Object
 	{
-		public readonly Shader shader;
 		public readonly Dictionary<string, object> values = new Dictionary<string, object> ();
 
 		public Material (Shader shader)
 		{
-			this.shader = shader;
 			name = shader != null ? shader.name : "";
 		}
 
