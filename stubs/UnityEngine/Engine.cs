@@ -221,11 +221,9 @@ namespace UnityEngine
 				RenderTexture frame = new RenderTexture (Screen.width, Screen.height, 24);
 				foreach (Component c in go.components.ToArray ()) {
 					MonoBehaviour b = c as MonoBehaviour;
-					if (b != null && b.enabled && b.awake && Method (b.GetType (), "OnRenderImage", 2) != null) {
-						RenderTexture destination = new RenderTexture (Screen.width, Screen.height, 24);
-						Call (b, "OnRenderImage", frame, destination);
+					RenderTexture destination = new RenderTexture (Screen.width, Screen.height, 24);
+					if (b != null && b.enabled && b.awake && Call (b, "OnRenderImage", frame, destination))
 						frame = destination;
-					}
 				}
 				cam.lastFrame = frame;
 			}
