@@ -68,7 +68,7 @@ public static class Shell
 				break;
 			case "look":
 				if (word.Length > 1)
-					Look (Find (word [1]));
+					Look (Find (string.Join (" ", word.Skip (1))));
 				else
 					LookAll ();
 				break;
@@ -90,27 +90,33 @@ public static class Shell
 			case "quality":
 				QualitySettings.SetQualityLevel (int.Parse (word [1]));
 				break;
+			case "timescale":
+				Time.timeScale = float.Parse (word [1]);
+				break;
 			case "quit":
 				Application.Quit ();
 				break;
 			default:
-				Console.WriteLine ("commands: send, wait, look, add, set, mouse, screen, quality, quit");
+				Console.WriteLine ("commands: send, wait, look, add, set, mouse, screen, quality, timescale, quit");
 				break;
 			}
-		} catch (Exception e) when (e is IndexOutOfRangeException || e is FormatException || e is ArgumentException) {
+		} catch (Exception e) when (e is IndexOutOfRangeException || e is FormatException || e is ArgumentException
+			|| e is InvalidCastException || e is OverflowException) {
 			Console.WriteLine ("cannot: " + e.Message);
 		}
 	}
 
-	/// <summary>A tap, slider or popup choice, drag or trigger contact: the message goes to the
-	/// object with its argument read as the receiver's parameter type, then a frame runs.</summary>
+	/// <summary>A tap, slider or popup choice, drag or trigger contact: in a frame, once its Starts
+	/// have run, the message goes to the object with its argument read as the receiver's parameter
+	/// type.</summary>
 	static void Send (GameObject go, string message, string argument)
 	{
 		object value = argument == null ? null : Parse (argument, Engine.MessageArgument (go, message) ?? typeof(string));
-		UICamera.Notify (go, message, value);
-		if (UICamera.currentTouch.clickNotification == UICamera.ClickNotification.None)
-			Console.WriteLine ("click cancelled");
-		Engine.Frame (frameTime);
+		Engine.Frame (frameTime, () => {
+			UICamera.Notify (go, message, value);
+			if (UICamera.currentTouch.clickNotification == UICamera.ClickNotification.None)
+				Console.WriteLine ("click cancelled");
+		});
 	}
 
 	static GameObject Lookup (string name)
@@ -157,7 +163,7 @@ public static class Shell
 
 	/// <summary>Reads text as a value of the type: an object's name stands for that object, or for
 	/// its component of that type; an asset's name for a new asset; commas separate array items and
-	/// vector or colour parts.</summary>
+	/// vector or colour parts, and a rotation's Euler angles.</summary>
 	static object Parse (string text, Type type)
 	{
 		if (type == typeof(string))
@@ -180,12 +186,14 @@ public static class Shell
 			asset.name = text;
 			return asset;
 		}
-		if (type == typeof(Vector2) || type == typeof(Vector3) || type == typeof(Color)) {
+		if (type == typeof(Vector2) || type == typeof(Vector3) || type == typeof(Quaternion) || type == typeof(Color)) {
 			float[] n = text.Split (',').Select (float.Parse).ToArray ();
 			if (type == typeof(Vector2))
 				return new Vector2 (n [0], n [1]);
 			if (type == typeof(Vector3))
 				return new Vector3 (n [0], n [1], n [2]);
+			if (type == typeof(Quaternion))
+				return Quaternion.Euler (n [0], n [1], n [2]);
 			return new Color (n [0], n [1], n [2], n.Length > 3 ? n [3] : 1f);
 		}
 		return Convert.ChangeType (text, type);

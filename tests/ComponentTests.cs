@@ -74,9 +74,7 @@ public class ComponentTests
 	public void PanWithMouseTiltsTowardTheMouseInRealTime ()
 	{
 		using Session s = new Session ();
-		s.Do ("mouse 1280 720", "add Pan PanWithMouse");
-		Time.timeScale = 0f;
-		s.Do ("wait 3");
+		s.Do ("mouse 1280 720", "add Pan PanWithMouse", "timescale 0", "wait 3");
 		Vector3 tilt = s.Obj ("Pan").transform.localRotation.eulerAngles;
 		Assert.Equal (357f, tilt.x, 1);
 		Assert.Equal (5f, tilt.y, 1);
@@ -86,10 +84,7 @@ public class ComponentTests
 	public void SpinTurnsWithOrWithoutARigidbody ()
 	{
 		using Session s = new Session ();
-		Time.timeScale = 0f;
-		s.Do ("add Top Spin", "add Body Rigidbody", "add Body Spin rotationsPerSecond=0,0.25,0");
-		Time.timeScale = 1f;
-		s.Do ("wait 1");
+		s.Do ("timescale 0", "add Top Spin", "add Body Rigidbody", "add Body Spin rotationsPerSecond=0,0.25,0", "timescale 1", "wait 1");
 		Assert.Equal (36f, s.Obj ("Top").transform.rotation.eulerAngles.y, 1);
 		Assert.Equal (90f, s.Get<Rigidbody> ("Body").rotation.eulerAngles.y, 1);
 	}

@@ -42,6 +42,16 @@ public class StageTests
 	}
 
 	[Fact]
+	public void ATapSentAtOnceAfterTheLoadGetsTheFullIntro ()
+	{
+		using Session s = new Session ();
+		s.Do ("send MainMenu Onlevel1", "send MainMenu Onlsconfirm", "send GameUI OnTaptoContinue", "wait 3.5");
+		Assert.Equal (3, s.Get<AudioSource> ("lowBeep").playCount);
+		Assert.Equal (1, s.Get<AudioSource> ("highBeep").playCount);
+		Assert.Equal (1, s.Get<AudioSource> ("Player_Truck_MainCamera").playCount);
+	}
+
+	[Fact]
 	public void TimerCountsFromTheFirstCheckpointAndTheFinishStoresTheRecord ()
 	{
 		using Session s = new Session ();
@@ -160,7 +170,7 @@ public class StageTests
 		using Session s = new Session ();
 		s.Stage (1);
 		Rigidbody car = s.Get<Rigidbody> ("Player_Truck");
-		car.rotation = Quaternion.Euler (0, 90, 0);
+		s.Do ("set Player_Truck Transform rotation=0,90,0");
 		s.Car ("Pad1");
 		Assert.Equal (1, s.Get<AudioSource> ("myBoostSound").playCount);
 		Assert.True (s.Get<ParticleSystem> ("particle4").isPlaying);
@@ -233,8 +243,7 @@ public class StageTests
 		using Session s = new Session ();
 		s.Stage (1);
 		Rigidbody car = s.Get<Rigidbody> ("Player_Truck");
-		car.rotation = Quaternion.Euler (0, 90, 180);
-		car.velocity = new Vector3 (3, 0, 0);
+		s.Do ("set Player_Truck Rigidbody rotation=0,90,180 velocity=3,0,0");
 		s.Do ("send UPSideDownCheck OnTriggerEnter Player_Truck", "wait 1", "send UPSideDownCheck OnTriggerExit Player_Truck", "wait 3");
 		Assert.Equal (180f, car.rotation.eulerAngles.z, 2);
 		s.Do ("send UPSideDownCheck OnTriggerEnter Player_Truck", "wait 3.1");
@@ -256,6 +265,7 @@ public class StageTests
 		Assert.Equal (new Rect (170, 10, 150, 150), s.Get<GUITexture> ("RightButt").pixelInset);
 		Assert.Equal (new Rect (1170, 610, 100, 100), s.Get<GUITexture> ("ResetButt").pixelInset);
 		Assert.Equal (new Rect (1060, 610, 100, 100), s.Get<GUITexture> ("ReloadButt").pixelInset);
+		Assert.StartsWith ("cannot: ", s.Do ("set ReloadButt GUITexture pixelInset=0,0,1,1"));
 	}
 
 	[Fact]
@@ -273,7 +283,7 @@ public class StageTests
 	{
 		using Session s = new Session ();
 		s.Stage (1);
-		Time.timeScale = 0.25f;
+		Assert.Contains ("timeScale 0.25", s.Do ("timescale 0.25", "look"));
 		s.Do ("send GameUI ReloadLevel");
 		Assert.Equal (1f, Time.timeScale);
 	}

@@ -160,9 +160,10 @@ namespace UnityEngine
 				c.destroyed = true;
 		}
 
-		/// <summary>One frame of dt seconds: Start, FixedUpdate per 0.02 s of game time, Update,
-		/// coroutines, LateUpdate, the cameras' image effects, then a pending level load.</summary>
-		public static void Frame (float dt)
+		/// <summary>One frame of dt seconds: Start, the user's input if any, FixedUpdate per 0.02 s
+		/// of game time, Update, coroutines, LateUpdate, the cameras' image effects, then a pending
+		/// level load.</summary>
+		public static void Frame (float dt, Action input = null)
 		{
 			Time.frameCount++;
 			Time.realtimeSinceStartup += dt;
@@ -175,6 +176,8 @@ namespace UnityEngine
 					Call (b, "Start");
 				}
 			}
+			if (input != null)
+				input ();
 			for (fixedTime += delta; fixedTime >= fixedDeltaTime - 1e-6; fixedTime -= fixedDeltaTime) {
 				Time.deltaTime = fixedDeltaTime;
 				Broadcast ("FixedUpdate");
