@@ -113,12 +113,12 @@ public class MenuTests
 	}
 
 	[Fact]
-	public void MuteDoesNothingAtAnyOtherVolume ()
+	public void MuteSilencesASavedFullVolume ()
 	{
 		using Session s = new Session ();
 		s.Do ("send MainMenu OnMute");
-		Assert.Equal (1f, s.Get<AudioSource> ("myMuteSource").volume);
-		Assert.Equal ("", s.Get<UISprite> ("myMuteObject").spriteName);
+		Assert.Equal (0f, s.Get<AudioSource> ("myMuteSource").volume);
+		Assert.Equal ("newMute2", s.Get<UISprite> ("myMuteObject").spriteName);
 	}
 
 	[Fact]

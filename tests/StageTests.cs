@@ -269,13 +269,16 @@ public class StageTests
 	}
 
 	[Fact]
-	public void FinalStageEmitsOneParticleAtATime ()
+	public void FinalStageEmitsOneParticleAtATimeAndStops ()
 	{
 		using Session s = new Session ();
 		s.Stage (20);
-		Assert.Equal (0, s.Get<ParticleSystem> ("finalParticles").particleCount);
-		s.Do ("send L20Script startFinalParticles");
-		Assert.Equal (1, s.Get<ParticleSystem> ("finalParticles").particleCount);
+		ParticleSystem particles = s.Get<ParticleSystem> ("finalParticles");
+		Assert.Equal (0, particles.particleCount);
+		s.Do ("set finalParticles ParticleSystem isPlaying=true", "send L20Script startFinalParticles");
+		Assert.Equal (1, particles.particleCount);
+		s.Do ("send L20Script stopFinalParticles");
+		Assert.False (particles.isPlaying);
 	}
 
 	[Fact]

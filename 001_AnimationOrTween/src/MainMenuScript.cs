@@ -141,8 +141,8 @@ public class MainMenuScript : MonoBehaviour
 		perObjectMM				= GameObject.Find("PersistentData"); //establish PD object
 		datScript				= perObjectMM.GetComponent<PersistentDataScript>(); //PD script access 
 		datScript.levelHasRun = false; //stops accidental CH2 in levels after returning from Settings toggle
-		// Music starts at the saved volume, which may be neither 0 nor 0.5. OnMute ignores any
-		// other value.
+		// Music starts at the saved volume, which may be neither 0 nor 0.5. OnMute mutes any
+		// volume other than 0.
 		myMuteSource.volume = datScript.musVol;
 		
 		// The flags are copied once here. Unlocks made later in this scene are not shown until the
@@ -271,14 +271,13 @@ public class MainMenuScript : MonoBehaviour
 	void OnMute()
 	
 	{
-		// Toggles only between exactly 0 and 0.5. A slider volume such as 0.7 matches neither
-		// branch, so the button does nothing until the volume is 0 or 0.5.
+		// Silent goes to 0.5; any other volume, such as a slider's 0.7, is muted.
 		if (myMuteSource.volume == 0) // if mute currently silent
 		{
 		myMuteSource.volume = 0.5f;// unmute
 			myMuteSprite.spriteName = "newMute1";
 		}
-		else if (myMuteSource.volume == 0.5f)
+		else
 		{
 			myMuteSource.volume = 0; // mute the beast
 			myMuteSprite.spriteName = "newMute2";

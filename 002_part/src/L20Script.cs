@@ -12,7 +12,7 @@ public class L20Script : MonoBehaviour
 
 		private void stopFinalParticles ()
 		{
-				finalParticles.Emit (0);
+				finalParticles.Stop ();
 		}
 	
 		private void Start ()

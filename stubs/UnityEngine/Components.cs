@@ -40,6 +40,11 @@ namespace UnityEngine
 			isPlaying = true;
 		}
 
+		public void Stop ()
+		{
+			isPlaying = false;
+		}
+
 		public void Emit (int count)
 		{
 			particleCount += count;
