@@ -100,25 +100,16 @@ public class MenuTests
 	}
 
 	[Fact]
-	public void MuteTogglesBetweenSilentAndHalf ()
+	public void MuteSilencesASavedFullVolumeThenUnmutesToHalf ()
 	{
 		using Session s = new Session ();
 		AudioSource music = s.Get<AudioSource> ("myMuteSource");
-		s.Do ("send MainMenu OnMusicSliderChange 0.5", "send MainMenu OnMute");
+		s.Do ("send MainMenu OnMute");
 		Assert.Equal (0f, music.volume);
 		Assert.Equal ("newMute2", s.Get<UISprite> ("myMuteObject").spriteName);
 		s.Do ("send MainMenu OnMute");
 		Assert.Equal (0.5f, music.volume);
 		Assert.Equal ("newMute1", s.Get<UISprite> ("myMuteObject").spriteName);
-	}
-
-	[Fact]
-	public void MuteSilencesASavedFullVolume ()
-	{
-		using Session s = new Session ();
-		s.Do ("send MainMenu OnMute");
-		Assert.Equal (0f, s.Get<AudioSource> ("myMuteSource").volume);
-		Assert.Equal ("newMute2", s.Get<UISprite> ("myMuteObject").spriteName);
 	}
 
 	[Fact]
