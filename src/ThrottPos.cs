@@ -1,6 +1,4 @@
 using UnityEngine;
-#pragma warning disable 168
-#pragma warning restore 168
 
 public class ThrottPos : MonoBehaviour
 {
