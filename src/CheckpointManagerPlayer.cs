@@ -165,7 +165,7 @@ public class CheckpointManagerPlayer : MonoBehaviour {
 	{
 		// there has to be a rigid body on the car!
 
-		CheckpointScript checkpointScriptX = (CheckpointScript)other.GetComponent (typeof(CheckpointScript));
+		CheckpointScript checkpointScriptX = other.GetComponent<CheckpointScript> ();
 		
 		thisCheckpoint = checkpointScriptX.checkpointID;
 		thisCheckpointType = checkpointScriptX.checkpointType;
@@ -291,7 +291,7 @@ public class CheckpointManagerPlayer : MonoBehaviour {
 		speedoFloat = rigidbody.velocity.magnitude;
 		int speedoInt = (int)speedoFloat;
 		// Whole speed doubled; 12.7 units per second becomes 12, shown as 24 MPH.
-		speedoInt2 = speedoInt = (speedoInt * 2);
+		speedoInt2 = speedoInt * 2;
 
 		speedoString = speedoInt2.ToString ();
 

@@ -133,10 +133,6 @@ namespace UnityEngine
 			return gameObject.GetComponent<T> ();
 		}
 
-		public Component GetComponent (Type type)
-		{
-			return gameObject.GetComponent (type);
-		}
 	}
 
 	public class Behaviour : Component
