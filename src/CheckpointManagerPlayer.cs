@@ -52,8 +52,8 @@ public class CheckpointManagerPlayer : MonoBehaviour {
 	public AudioSource myBoostSound;
 	public AudioSource myJumpSound;
 	public AudioSource myCheckSound;
-	private AudioSource MainCamMusic3;
-	private GameObject MainPlayerCam3;
+	private AudioSource MainCamMusic;
+	private GameObject MainPlayerCam;
 
 	public FinishCamAudioScript myfinishAudioScript;
 		
@@ -96,16 +96,16 @@ public class CheckpointManagerPlayer : MonoBehaviour {
 		myGrayscaleScriptX = mymainEffectCam.GetComponent<GrayscaleEffect>();
 		myGrayscaleScriptX.enabled = false;
 
-		MainPlayerCam3 = GameObject.Find ("Player_Truck_MainCamera");
-		MainCamMusic3 = MainPlayerCam3.GetComponent<AudioSource> ();
+		MainPlayerCam = GameObject.Find ("Player_Truck_MainCamera");
+		MainCamMusic = MainPlayerCam.GetComponent<AudioSource> ();
 
 		// how many Checkpoints
 
 		GameObject checkerHolder = GameObject.Find ("CheckNumHolder");
-		CheckNumScript checkNumScriptX = checkerHolder.GetComponent<CheckNumScript> ();
+		CheckNumScript checkNumScript = checkerHolder.GetComponent<CheckNumScript> ();
 
 		// The highest checkpoint ID, which is the finish.
-		totalCheckpoints = checkNumScriptX.Checknums;
+		totalCheckpoints = checkNumScript.Checknums;
 
 		someRigidBody = GetComponent<Rigidbody>();
 
@@ -113,7 +113,7 @@ public class CheckpointManagerPlayer : MonoBehaviour {
 		finishCam.enabled = false;
 
 
-		// Must run after MainCamMusic3 is fetched, since setVolumes writes to it.
+		// Must run after MainCamMusic is fetched, since setVolumes writes to it.
 		setVolumes ();
 
 		//set the car audio separately
@@ -140,7 +140,7 @@ public class CheckpointManagerPlayer : MonoBehaviour {
 		myBoostSound.volume = carAudioVolume;
 		myJumpSound.volume = carAudioVolume;
 		myCheckSound.volume = carAudioVolume;
-		MainCamMusic3.volume = musicAudioVolume;
+		MainCamMusic.volume = musicAudioVolume;
 		positiveSource.volume = musicAudioVolume;
 	}
 
@@ -165,10 +165,10 @@ public class CheckpointManagerPlayer : MonoBehaviour {
 	{
 		// there has to be a rigid body on the car!
 
-		CheckpointScript checkpointScriptX = other.GetComponent<CheckpointScript> ();
+		CheckpointScript checkpointScript = other.GetComponent<CheckpointScript> ();
 		
-		thisCheckpoint = checkpointScriptX.checkpointID;
-		thisCheckpointType = checkpointScriptX.checkpointType;
+		thisCheckpoint = checkpointScript.checkpointID;
+		thisCheckpointType = checkpointScript.checkpointType;
 		
 		// Pad types: 1 boost, 2 hazard with fail sound and grey screen, 3 log only, 4 jump, 5
 		// reload stage.
@@ -231,7 +231,7 @@ public class CheckpointManagerPlayer : MonoBehaviour {
 										carCam.enabled = false;
 										finishCam.enabled = true;
 										HideOtherUIElements ();
-										MainCamMusic3.Stop ();
+										MainCamMusic.Stop ();
 										positiveSource.Play ();
 										lastCol.SetActive (false);
 
@@ -356,13 +356,13 @@ public class CheckpointManagerPlayer : MonoBehaviour {
 	IEnumerator FadeMusic()
 	{
 		// Lerp towards zero never reaches it, so the loop stops below 0.1 and then sets 0.
-		while (MainCamMusic3.volume > 0.1f)
+		while (MainCamMusic.volume > 0.1f)
 		{
-			MainCamMusic3.volume = Mathf.Lerp(MainCamMusic3.volume, 0, Time.deltaTime);
+			MainCamMusic.volume = Mathf.Lerp(MainCamMusic.volume, 0, Time.deltaTime);
 			
 			yield return 0;
 		}
-		MainCamMusic3.volume = 0;
+		MainCamMusic.volume = 0;
 	}
 
 	public void pauseFinishFail()

@@ -37,13 +37,13 @@ public class GameUIScript : MonoBehaviour
 	public OrbitCamStart orbitcamScript;
 	
 	//Music Source
-	private AudioSource MainCamMusic2;
+	private AudioSource MainCamMusic;
 	
 	// Camera GameObjects in Scene
-	private GameObject MainPlayerCam2;
+	private GameObject MainPlayerCam;
 
 	public GameObject myFinalFinishCam;
-	int gameHasCompletedX;
+	int gameHasCompleted;
 	
 	
 	
@@ -61,10 +61,10 @@ public class GameUIScript : MonoBehaviour
 	{
 		
 		// Read in Start, so a later change to completedGame does not affect onContinueFinal.
-		gameHasCompletedX = perScript.completedGame;
+		gameHasCompleted = perScript.completedGame;
 		
-		MainPlayerCam2 = GameObject.Find ("Player_Truck_MainCamera");
-		MainCamMusic2 = MainPlayerCam2.GetComponent<AudioSource>();
+		MainPlayerCam = GameObject.Find ("Player_Truck_MainCamera");
+		MainCamMusic = MainPlayerCam.GetComponent<AudioSource>();
 
 		// Overwrites the value from OnLevelWasLoaded, so this read decides the start path.
 		demoBool = perScript.levelHasRun;
@@ -89,13 +89,13 @@ public class GameUIScript : MonoBehaviour
 	public void onContinueFinal()
 	{
 		// Values other than 1 or 0 do nothing: no fade and no scene load.
-		if(gameHasCompletedX == 1)
+		if(gameHasCompleted == 1)
 		{
 			myFinalFinishCam.SendMessage("fadeOut");
 			
 			StartCoroutine(onContinueFinalShort () );
 		}
-		if(gameHasCompletedX == 0)
+		if(gameHasCompleted == 0)
 		{
 			myFinalFinishCam.SendMessage("fadeOut");
 			
@@ -134,7 +134,7 @@ public class GameUIScript : MonoBehaviour
 	void ShortStart()
 	{
 
-		MainCamMusic2.Play();
+		MainCamMusic.Play();
 		TapScreen.SetActive (false);
 		mainCarcam.enabled = true;
 		OCam.enabled = false;

@@ -215,9 +215,9 @@ public class MainMenuScript : MonoBehaviour
 	/// Writes to persistent data on every slider move, so the new volume takes effect before the
 	/// player confirms.
 	/// </summary>
-	void OnMusicSliderChange (float val1)
+	void OnMusicSliderChange (float val)
 	{
-		musoVol = val1;
+		musoVol = val;
 		datScript.musVol = musoVol;
 		myMuteSource.volume = datScript.musVol;
 		
@@ -226,9 +226,9 @@ public class MainMenuScript : MonoBehaviour
 	/// <summary>
 	/// Stores the car volume only; nothing in this menu plays car audio.
 	/// </summary>
-	void OnCarSliderChange (float val2)
+	void OnCarSliderChange (float val)
 	{
-		caroVol = val2;
+		caroVol = val;
 		datScript.carVol = caroVol;
 	}
 	
